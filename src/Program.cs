@@ -12,8 +12,10 @@ namespace Vacabuler
         static void Main()
         {
             // Visual styles and text rendering must be set before any form is created.
+            // This must run before any control is created.
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // Blocks until MainForm closes.
             Application.Run(new MainForm());
         }
     }

@@ -1,0 +1,132 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Vacabuler.Tests
+{
+    public class QuizTests : FormTest
+    {
+        const string Animals = "Animals\n# bird-ptak\n dog - pies \ncat-kot\ncow-krowa\nfox-lis\nowl-sowa\n";
+        static readonly Dictionary<string, string> Pairs = new Dictionary<string, string>
+        {
+            { "dog", "pies" }, { "cat", "kot" }, { "cow", "krowa" }, { "fox", "lis" }, { "owl", "sowa" }
+        };
+
+        [Fact]
+        public void QuizAsksEveryPairOnceWithThreeOtherAnswers()
+        {
+            WorkingSet set = ReadSet(Animals);
+            set.InitializeQuiz();
+
+            Assert.Equal("Animals", set.Name);
+            Dictionary<string, string> asked = new Dictionary<string, string>();
+            for (Question q = set.NextQuestion(); q != null; q = set.NextQuestion())
+            {
+                asked.Add(q.RigthAnswer.Word1, q.RigthAnswer.Word2);
+                Assert.Equal(3, q.BadAnswers.Distinct().Count());
+                Assert.DoesNotContain(q.RigthAnswer.Word2, q.BadAnswers);
+                Assert.All(q.BadAnswers, a => Assert.Contains(a, Pairs.Values));
+            }
+            Assert.Equal(Pairs.OrderBy(p => p.Key), asked.OrderBy(p => p.Key));
+        }
+
+        [Fact]
+        public void ReverseAsksFromTheOtherSide()
+        {
+            WorkingSet set = ReadSet(Animals);
+            set.InitializeQuiz();
+            set.Reverse = true;
+
+            Question q = set.NextQuestion();
+
+            Assert.Equal(q.RigthAnswer.Word1, Pairs[q.RigthAnswer.Word2]);
+            Assert.DoesNotContain(q.RigthAnswer.Word2, q.BadAnswers);
+            Assert.All(q.BadAnswers, a => Assert.Contains(a, Pairs.Keys));
+        }
+
+        [Theory]
+        [InlineData("Animals\ndog-pies\ncat kot\n", "No words pair separator '-' in line 3")]
+        [InlineData("Animals\n#x\ndog-pies-psy\n", "Too many words pair separators '-' in line 3")]
+        public void BadLineIsNamed(string text, string message)
+        {
+            Exception e = Assert.Throws<Exception>(() => ReadSet(text));
+
+            Assert.Equal(message, e.Message);
+        }
+
+        MainForm StartedQuiz()
+        {
+            File.WriteAllText("data.cfg", "-\nEn\n");
+            MainForm main = new MainForm();
+            typeof(MainForm).GetField("_currentSet", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(main, ReadSet(Animals));
+            Click(Field<Button>(main, "_startButton"));
+            return main;
+        }
+
+        static Label RightAnswer(MainForm main)
+        {
+            string right = Pairs[Field<Label>(main, "_currenWordLabel").Text];
+            return Field<Label[]>(main, "_answers").Single(a => a.Text == right);
+        }
+
+        [Fact]
+        public void StartShowsFourAnswersAndTheRightOneScoresOnce()
+        {
+            MainForm main = StartedQuiz();
+            Label right = RightAnswer(main);
+
+            Assert.Equal(4, Field<Label[]>(main, "_answers").Select(a => a.Text).Distinct().Count());
+            Click(right);
+            Click(right);
+
+            Assert.Equal(Pairs[Field<Label>(main, "_currenWordLabel").Text] + " OK!", right.Text);
+            Assert.Equal(1, Field<int>(main, "_totalCorrectAnswers"));
+            Assert.Equal(1, Field<int>(main, "_totalQuestionsAnswered"));
+        }
+
+        [Fact]
+        public void WrongAnswerIsMarkedAndNextAsksAnotherWord()
+        {
+            MainForm main = StartedQuiz();
+            Label right = RightAnswer(main);
+            Label wrong = Field<Label[]>(main, "_answers").First(a => a != right);
+            string word = Field<Label>(main, "_currenWordLabel").Text;
+
+            Click(wrong);
+
+            Assert.EndsWith(" Wrong", wrong.Text);
+            Assert.Equal(Color.Red, wrong.ForeColor);
+            Assert.Equal(Color.Green, right.ForeColor);
+            Assert.Equal(0, Field<int>(main, "_totalCorrectAnswers"));
+            Assert.Equal(1, Field<int>(main, "_totalQuestionsAnswered"));
+
+            Click(Field<Button>(main, "_nextButton"));
+
+            Assert.NotEqual(word, Field<Label>(main, "_currenWordLabel").Text);
+            Assert.Equal(Color.Black, wrong.ForeColor);
+        }
+
+        [Fact]
+        public void ReverseBoxStaysUncheckedBeforeAQuizAndTurnsTheNextQuestion()
+        {
+            File.WriteAllText("data.cfg", "-\nEn\n");
+            MainForm main = new MainForm();
+            CheckBox reverse = Field<CheckBox>(main, "_reverseCheckBox");
+            Click(reverse);
+            Assert.False(reverse.Checked);
+
+            main = StartedQuiz();
+            reverse = Field<CheckBox>(main, "_reverseCheckBox");
+            Click(reverse);
+            Click(Field<Button>(main, "_nextButton"));
+
+            Assert.True(reverse.Checked);
+            Assert.Contains(Field<Label>(main, "_currenWordLabel").Text, Pairs.Values);
+            Assert.Contains(Pairs.Single(p => p.Value == Field<Label>(main, "_currenWordLabel").Text).Key, Field<Label[]>(main, "_answers").Select(a => a.Text));
+        }
+    }
+}
