@@ -124,9 +124,10 @@ namespace Vacabuler.Tests
             Click(reverse);
             Click(Field<Button>(main, "_nextButton"));
 
+            string word = Field<Label>(main, "_currenWordLabel").Text;
             Assert.True(reverse.Checked);
-            Assert.Contains(Field<Label>(main, "_currenWordLabel").Text, Pairs.Values);
-            Assert.Contains(Pairs.Single(p => p.Value == Field<Label>(main, "_currenWordLabel").Text).Key, Field<Label[]>(main, "_answers").Select(a => a.Text));
+            Assert.Contains(word, Pairs.Values);
+            Assert.Contains(Pairs.Single(p => p.Value == word).Key, Field<Label[]>(main, "_answers").Select(a => a.Text));
         }
     }
 }
