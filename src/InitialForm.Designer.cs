@@ -30,6 +30,7 @@ namespace Vacabuler {
             // 
             // languageComboBox
             // 
+            this.languageComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.languageComboBox.FormattingEnabled = true;
             this.languageComboBox.Location = new System.Drawing.Point(75, 41);
             this.languageComboBox.Name = "languageComboBox";

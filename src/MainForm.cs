@@ -117,7 +117,7 @@ namespace Vacabuler
             if (loadDialogResult.Equals(DialogResult.OK))
             {
                 // A new set replaces the old one before reading, so a failed read leaves no set
-                // loaded and Start asks for a file again.
+                // loaded, ends any quiz, and Start asks for a file again.
                 _currentSet = new WorkingSet();
                 try
                 {
@@ -127,6 +127,7 @@ namespace Vacabuler
                 {
                     System.Windows.Forms.MessageBox.Show(I18n.GetMessage(I18n.MsgErrorReadingFile) + ex.Message, I18n.GetMessage(I18n.MsgErrorTitle));
                     _currentSet = null;
+                    _isLearning = false;
                     return;
                 }
                 _titleLabel.Text = I18n.GetMessage(I18n.MsgWorkingSetLabel) + _currentSet.Name;
@@ -166,6 +167,7 @@ namespace Vacabuler
             Question newQuestion = _currentSet.NextQuestion();
             if (newQuestion == null)
             {
+                _acceptAnswers = false;
                 MessageBox.Show(I18n.GetMessage(I18n.MsgQuizFinished) + I18n.GetMessage(I18n.MsgYourResultIs) + _totalCorrectAnswers + "/" + _totalQuestionsAnswered, I18n.GetMessage(I18n.MsgMessageTitle));
             }
             else

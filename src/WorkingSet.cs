@@ -78,17 +78,21 @@ namespace Vacabuler
             // Wrong answers come from the same side as the right answer: Word1 in reverse mode,
             // else Word2.
             int position = _reverse ? 0 : 1;
+            ICollection<String> answerSide = new HashSet<String>();
+            foreach (WordsPair wp in _words) {
+                answerSide.Add(wp.GetWord(position));
+            }
             answers.Add(nextQuestion.RigthAnswer.Word2, "");
             // The dictionary keys keep answers distinct. This loops until four different words are
-            // found, so the set needs at least four distinct words on the answer side.
-            while (answers.Count < 4)
+            // found, or every distinct word on the answer side when the set has fewer.
+            while (answers.Count < Math.Min(4, answerSide.Count))
             {
                 String wrongAnswer = _words[r.Next(_words.Count)].GetWord(position);
                 if (!answers.ContainsKey(wrongAnswer)) {
                     answers.Add(wrongAnswer, "");
                 }
             }
-            // After the right answer is removed exactly three keys remain, filling BadAnswers.
+            // After the right answer is removed at most three keys remain; unfilled BadAnswers stay null.
             answers.Remove(nextQuestion.RigthAnswer.Word2);
             answers.Keys.CopyTo(nextQuestion.BadAnswers, 0);
 

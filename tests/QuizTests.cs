@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
 
@@ -46,6 +47,21 @@ namespace Vacabuler.Tests
             Assert.Equal(q.RigthAnswer.Word1, Pairs[q.RigthAnswer.Word2]);
             Assert.DoesNotContain(q.RigthAnswer.Word2, q.BadAnswers);
             Assert.All(q.BadAnswers, a => Assert.Contains(a, Pairs.Keys));
+        }
+
+        [Fact]
+        public void SetWithFewerThanFourTranslationsLeavesSlotsEmpty()
+        {
+            WorkingSet set = ReadSet("Two\ndog-pies\ncat-kot\n");
+            set.InitializeQuiz();
+
+            Task<Question> next = Task.Run(() => set.NextQuestion());
+
+            Assert.True(next.Wait(5000));
+            Question q = next.Result;
+            Assert.Equal(new[] { "kot", "pies" }, new[] { q.RigthAnswer.Word2, q.BadAnswers[0] }.OrderBy(a => a));
+            Assert.Null(q.BadAnswers[1]);
+            Assert.Null(q.BadAnswers[2]);
         }
 
         [Theory]
@@ -108,6 +124,33 @@ namespace Vacabuler.Tests
 
             Assert.NotEqual(word, Field<Label>(main, "_currenWordLabel").Text);
             Assert.Equal(Color.Black, wrong.ForeColor);
+        }
+
+        [Fact]
+        public void FailedLoadDuringAQuizEndsIt()
+        {
+            MainForm main = StartedQuiz();
+            main.Show();
+            File.WriteAllText("bad.txt", "Bad\ndog pies\n");
+            Field<OpenFileDialog>(main, "_loadFileDialog").FileName = Path.GetFullPath("bad.txt");
+            // Presses Open in the file dialog and OK in the error box.
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    if (f.AcceptButton != null) f.AcceptButton.PerformClick(); else f.DialogResult = DialogResult.OK;
+                }
+            };
+            timer.Start();
+            Field<ToolStripMenuItem>(main, "_loadToolStripMenuItem").PerformClick();
+            timer.Stop();
+
+            Click(Field<Button>(main, "_nextButton"));
+            Click(Field<CheckBox>(main, "_reverseCheckBox"));
+
+            Assert.Null(Field<WorkingSet>(main, "_currentSet"));
+            Assert.False(Field<CheckBox>(main, "_reverseCheckBox").Checked);
         }
 
         [Fact]

@@ -21,7 +21,10 @@ namespace Vacabuler.Tests
             MainForm main = new MainForm();
             InitialForm picker = (InitialForm)main.OwnedForms[0];
 
-            Field<ComboBox>(picker, "languageComboBox").SelectedItem = "Pl";
+            ComboBox box = Field<ComboBox>(picker, "languageComboBox");
+            box.Text = "Xx";
+            Assert.Equal("En", box.Text);
+            box.SelectedItem = "Pl";
             Click(Field<Button>(picker, "okButton"));
 
             Assert.Equal(new[] { "-", "Pl" }, File.ReadAllLines("data.cfg"));
