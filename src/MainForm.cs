@@ -176,14 +176,14 @@ namespace Vacabuler
                 // The right answer goes to a random slot and the three wrong ones fill the
                 // following slots cyclically, e.g. right at 2 puts wrong answers at 3, 0, 1.
                 int answerPosition = r.Next(4);
-                _answers[answerPosition].Text = newQuestion.RigthAnswer.Word2;
+                _answers[answerPosition].Text = newQuestion.RightAnswer.Word2;
                 // Kept so a click can be judged by comparing the sender with this label.
                 _rightAnswerLabel = _answers[answerPosition];
                 for (int i = 0; i < 3; i++) {
                     answerPosition = (answerPosition + 1) % 4;
                     _answers[answerPosition].Text = newQuestion.BadAnswers[i];
                 }
-                _currenWordLabel.Text = newQuestion.RigthAnswer.Word1;
+                _currenWordLabel.Text = newQuestion.RightAnswer.Word1;
 
                 // Only one click per question is scored; AnswerLabel_Click clears this flag.
                 _acceptAnswers = true;

@@ -5,19 +5,19 @@ namespace Vacabuler
     /// </summary>
     public class Question
     {
-        private WordsPair _rigthAnswer;
+        private WordsPair _rightAnswer;
         private string[] _badAnswers;
 
         #region Getters and setters
-        public WordsPair RigthAnswer
+        public WordsPair RightAnswer
         {
             get
             {
-                return _rigthAnswer;
+                return _rightAnswer;
             }
             set
             {
-                this._rigthAnswer = value;
+                this._rightAnswer = value;
             }
         }
 

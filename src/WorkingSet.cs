@@ -64,13 +64,13 @@ namespace Vacabuler
             Random r = new Random();
             int question = r.Next(_questionsLeft.Count);
             Question nextQuestion = new Question();
-            nextQuestion.RigthAnswer = _questionsLeft[question];
+            nextQuestion.RightAnswer = _questionsLeft[question];
             _questionsLeft.RemoveAt(question);
 
             if (_reverse) 
             {
                 // In reverse mode the pair is swapped, so Word2 is always the expected answer.
-                nextQuestion.RigthAnswer = new WordsPair(nextQuestion.RigthAnswer.Word2, nextQuestion.RigthAnswer.Word1);
+                nextQuestion.RightAnswer = new WordsPair(nextQuestion.RightAnswer.Word2, nextQuestion.RightAnswer.Word1);
             }
 
             nextQuestion.BadAnswers = new String[3];
@@ -82,7 +82,7 @@ namespace Vacabuler
             foreach (WordsPair wp in _words) {
                 answerSide.Add(wp.GetWord(position));
             }
-            answers.Add(nextQuestion.RigthAnswer.Word2, "");
+            answers.Add(nextQuestion.RightAnswer.Word2, "");
             // The dictionary keys keep answers distinct. This loops until four different words are
             // found, or every distinct word on the answer side when the set has fewer.
             while (answers.Count < Math.Min(4, answerSide.Count))
@@ -93,7 +93,7 @@ namespace Vacabuler
                 }
             }
             // After the right answer is removed at most three keys remain; unfilled BadAnswers stay null.
-            answers.Remove(nextQuestion.RigthAnswer.Word2);
+            answers.Remove(nextQuestion.RightAnswer.Word2);
             answers.Keys.CopyTo(nextQuestion.BadAnswers, 0);
 
             return nextQuestion;

@@ -27,9 +27,9 @@ namespace Vacabuler.Tests
             Dictionary<string, string> asked = new Dictionary<string, string>();
             for (Question q = set.NextQuestion(); q != null; q = set.NextQuestion())
             {
-                asked.Add(q.RigthAnswer.Word1, q.RigthAnswer.Word2);
+                asked.Add(q.RightAnswer.Word1, q.RightAnswer.Word2);
                 Assert.Equal(3, q.BadAnswers.Distinct().Count());
-                Assert.DoesNotContain(q.RigthAnswer.Word2, q.BadAnswers);
+                Assert.DoesNotContain(q.RightAnswer.Word2, q.BadAnswers);
                 Assert.All(q.BadAnswers, a => Assert.Contains(a, Pairs.Values));
             }
             Assert.Equal(Pairs.OrderBy(p => p.Key), asked.OrderBy(p => p.Key));
@@ -44,8 +44,8 @@ namespace Vacabuler.Tests
 
             Question q = set.NextQuestion();
 
-            Assert.Equal(q.RigthAnswer.Word1, Pairs[q.RigthAnswer.Word2]);
-            Assert.DoesNotContain(q.RigthAnswer.Word2, q.BadAnswers);
+            Assert.Equal(q.RightAnswer.Word1, Pairs[q.RightAnswer.Word2]);
+            Assert.DoesNotContain(q.RightAnswer.Word2, q.BadAnswers);
             Assert.All(q.BadAnswers, a => Assert.Contains(a, Pairs.Keys));
         }
 
@@ -59,7 +59,7 @@ namespace Vacabuler.Tests
 
             Assert.True(next.Wait(5000));
             Question q = next.Result;
-            Assert.Equal(new[] { "kot", "pies" }, new[] { q.RigthAnswer.Word2, q.BadAnswers[0] }.OrderBy(a => a));
+            Assert.Equal(new[] { "kot", "pies" }, new[] { q.RightAnswer.Word2, q.BadAnswers[0] }.OrderBy(a => a));
             Assert.Null(q.BadAnswers[1]);
             Assert.Null(q.BadAnswers[2]);
         }
