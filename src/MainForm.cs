@@ -39,7 +39,7 @@ namespace Vacabuler
 
         private System.Windows.Forms.OpenFileDialog _loadFileDialog;
 
-        private System.Windows.Forms.Label _currenWordLabel;
+        private System.Windows.Forms.Label _currentWordLabel;
 
         private System.Windows.Forms.Button _startButton;
 
@@ -183,7 +183,7 @@ namespace Vacabuler
                     answerPosition = (answerPosition + 1) % 4;
                     _answers[answerPosition].Text = newQuestion.BadAnswers[i];
                 }
-                _currenWordLabel.Text = newQuestion.RightAnswer.Word1;
+                _currentWordLabel.Text = newQuestion.RightAnswer.Word1;
 
                 // Only one click per question is scored; AnswerLabel_Click clears this flag.
                 _acceptAnswers = true;
@@ -227,7 +227,7 @@ namespace Vacabuler
             foreach (Label answer in _answers) {
                 answer.Text = "";
             }
-            _currenWordLabel.Text = "";
+            _currentWordLabel.Text = "";
         }
 
         /// <summary>
@@ -295,7 +295,7 @@ namespace Vacabuler
             this.label3 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
-            this._currenWordLabel = new System.Windows.Forms.Label();
+            this._currentWordLabel = new System.Windows.Forms.Label();
             this._startButton = new System.Windows.Forms.Button();
             this._loadFileDialog = new System.Windows.Forms.OpenFileDialog();
             this._mainMenu.SuspendLayout();
@@ -376,7 +376,7 @@ namespace Vacabuler
             this.mainPanel.Controls.Add(this.label3);
             this.mainPanel.Controls.Add(this.label2);
             this.mainPanel.Controls.Add(this.label1);
-            this.mainPanel.Controls.Add(this._currenWordLabel);
+            this.mainPanel.Controls.Add(this._currentWordLabel);
             this.mainPanel.Controls.Add(this._startButton);
             this.mainPanel.Font = new System.Drawing.Font("Microsoft Sans Serif", 12.3F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
             this.mainPanel.Location = new System.Drawing.Point(0, 24);
@@ -491,14 +491,14 @@ namespace Vacabuler
             this.label1.TabIndex = 3;
             this.label1.Text = "1";
             // 
-            // _currenWordLabel
+            // _currentWordLabel
             // 
-            this._currenWordLabel.AutoSize = true;
-            this._currenWordLabel.Location = new System.Drawing.Point(44, 73);
-            this._currenWordLabel.Name = "_currenWordLabel";
-            this._currenWordLabel.Size = new System.Drawing.Size(15, 20);
-            this._currenWordLabel.TabIndex = 1;
-            this._currenWordLabel.Text = "-";
+            this._currentWordLabel.AutoSize = true;
+            this._currentWordLabel.Location = new System.Drawing.Point(44, 73);
+            this._currentWordLabel.Name = "_currentWordLabel";
+            this._currentWordLabel.Size = new System.Drawing.Size(15, 20);
+            this._currentWordLabel.TabIndex = 1;
+            this._currentWordLabel.Text = "-";
             // 
             // _startButton
             // 

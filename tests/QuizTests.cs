@@ -85,7 +85,7 @@ namespace Vacabuler.Tests
 
         static Label RightAnswer(MainForm main)
         {
-            string right = Pairs[Field<Label>(main, "_currenWordLabel").Text];
+            string right = Pairs[Field<Label>(main, "_currentWordLabel").Text];
             return Field<Label[]>(main, "_answers").Single(a => a.Text == right);
         }
 
@@ -99,7 +99,7 @@ namespace Vacabuler.Tests
             Click(right);
             Click(right);
 
-            Assert.Equal(Pairs[Field<Label>(main, "_currenWordLabel").Text] + " OK!", right.Text);
+            Assert.Equal(Pairs[Field<Label>(main, "_currentWordLabel").Text] + " OK!", right.Text);
             Assert.Equal(1, Field<int>(main, "_totalCorrectAnswers"));
             Assert.Equal(1, Field<int>(main, "_totalQuestionsAnswered"));
         }
@@ -110,7 +110,7 @@ namespace Vacabuler.Tests
             MainForm main = StartedQuiz();
             Label right = RightAnswer(main);
             Label wrong = Field<Label[]>(main, "_answers").First(a => a != right);
-            string word = Field<Label>(main, "_currenWordLabel").Text;
+            string word = Field<Label>(main, "_currentWordLabel").Text;
 
             Click(wrong);
 
@@ -122,7 +122,7 @@ namespace Vacabuler.Tests
 
             Click(Field<Button>(main, "_nextButton"));
 
-            Assert.NotEqual(word, Field<Label>(main, "_currenWordLabel").Text);
+            Assert.NotEqual(word, Field<Label>(main, "_currentWordLabel").Text);
             Assert.Equal(Color.Black, wrong.ForeColor);
         }
 
@@ -167,7 +167,7 @@ namespace Vacabuler.Tests
             Click(reverse);
             Click(Field<Button>(main, "_nextButton"));
 
-            string word = Field<Label>(main, "_currenWordLabel").Text;
+            string word = Field<Label>(main, "_currentWordLabel").Text;
             Assert.True(reverse.Checked);
             Assert.Contains(word, Pairs.Values);
             Assert.Contains(Pairs.Single(p => p.Value == word).Key, Field<Label[]>(main, "_answers").Select(a => a.Text));
