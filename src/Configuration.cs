@@ -10,7 +10,7 @@ namespace Vacabuler
         /// <summary>
         /// Stays '-' when there is no config file, or when its first line cannot be read.
         /// </summary>
-        static char _pairSeperator = '-';
+        static char _pairSeparator = '-';
         static string _commentIndicator = "#";
         public static readonly string ProductName = "Vocabuler";
         public static readonly string Version = "0.4";
@@ -37,7 +37,7 @@ namespace Vacabuler
                 try
                 {
                     //reads settings
-                    _pairSeperator = reader.ReadLine()[0];
+                    _pairSeparator = reader.ReadLine()[0];
                     // Enum.Parse is case-sensitive. An unknown name throws, is logged, and leaves
                     // the language unchanged.
                     I18n.SetLanguage((Language)Enum.Parse(typeof(Language), reader.ReadLine()));
@@ -68,23 +68,23 @@ namespace Vacabuler
         {
             // FileMode.Create truncates any existing file.
             TextWriter writer = new StreamWriter(new FileStream(_configFileName, FileMode.Create));
-            writer.WriteLine(PairSeperator);
+            writer.WriteLine(PairSeparator);
             // Writes the enum name, for example "Pl", which ReadConfiguration parses back.
             writer.WriteLine(I18n.GetCurrentLanguage());
             writer.Close();
         }
         /// <summary>
-        /// Words pair seperator property
+        /// Words pair separator property
         /// </summary>
-        public static char PairSeperator
+        public static char PairSeparator
         {
             get
             {
-                return _pairSeperator;
+                return _pairSeparator;
             }
             set
             {
-                _pairSeperator = value;
+                _pairSeparator = value;
             }
         }
         /// <summary>

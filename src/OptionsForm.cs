@@ -15,7 +15,7 @@ namespace Vacabuler
             separatorLabel.Text = I18n.GetMessage(I18n.MsgSeparatorCharLabelText);
             languageLabel.Text = I18n.GetMessage(I18n.MsgLanguageLabelText);
             cancelButton.Text = I18n.GetMessage(I18n.MsgCancel);
-            separatorTextBox.Text = Configuration.PairSeperator.ToString();
+            separatorTextBox.Text = Configuration.PairSeparator.ToString();
 
             foreach (string s in Enum.GetNames(typeof(Language)))
             {
@@ -29,7 +29,7 @@ namespace Vacabuler
             // An empty box keeps the separator in force.
             if (separatorTextBox.Text.Length > 0)
             {
-                Configuration.PairSeperator = separatorTextBox.Text[0];
+                Configuration.PairSeparator = separatorTextBox.Text[0];
             }
             Language l = (Language)Enum.Parse(typeof(Language), languageComboBox.SelectedItem as string);
             I18n.SetLanguage(l);

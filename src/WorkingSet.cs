@@ -115,12 +115,12 @@ namespace Vacabuler
                         continue;
                     }
                     // Each line must hold exactly one separator; either side is trimmed.
-                    String[] pairs = line.Split(Configuration.PairSeperator);
+                    String[] pairs = line.Split(Configuration.PairSeparator);
                     if (pairs.Length == 1) {
-                        throw new Exception(I18n.GetMessage(I18n.MsgNoWordsPairSeparator) + "'" + Configuration.PairSeperator + "'" + I18n.GetMessage(I18n.MsgInLine) + currentLine);
+                        throw new Exception(I18n.GetMessage(I18n.MsgNoWordsPairSeparator) + "'" + Configuration.PairSeparator + "'" + I18n.GetMessage(I18n.MsgInLine) + currentLine);
                     }
                     if (pairs.Length > 2) {
-                        throw new Exception(I18n.GetMessage(I18n.MsgTooManyWordsPairSeparators) + "'" + Configuration.PairSeperator + "'" + I18n.GetMessage(I18n.MsgInLine) + currentLine);
+                        throw new Exception(I18n.GetMessage(I18n.MsgTooManyWordsPairSeparators) + "'" + Configuration.PairSeparator + "'" + I18n.GetMessage(I18n.MsgInLine) + currentLine);
                     }
                     WordsPair wp = new WordsPair();
                     wp.Word1 = pairs[0].Trim();

@@ -21,7 +21,7 @@ namespace Vacabuler.Tests
         {
             Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
             I18n.SetLanguage(Language.En);
-            Configuration.PairSeperator = '-';
+            Configuration.PairSeparator = '-';
         }
 
         public void Dispose()

@@ -45,7 +45,7 @@ namespace Vacabuler.Tests
             Click(Field<Button>(OpenOptions(";", "Pl"), "cancelButton"));
 
             Assert.Equal(new[] { "-", "En" }, File.ReadAllLines("data.cfg"));
-            Assert.Equal('-', Configuration.PairSeperator);
+            Assert.Equal('-', Configuration.PairSeparator);
             Assert.Equal(Language.En, I18n.GetCurrentLanguage());
             Assert.Equal("Options", Field<ToolStripMenuItem>(_main, "_optionsToolStripMenuItem").Text);
         }

@@ -40,7 +40,7 @@ namespace Vacabuler.Tests
             MainForm main = new MainForm();
 
             Assert.Empty(main.OwnedForms);
-            Assert.Equal('=', Configuration.PairSeperator);
+            Assert.Equal('=', Configuration.PairSeparator);
             Assert.Equal("Zestaw", Field<ToolStripMenuItem>(main, "_programToolStripMenuItem").Text);
         }
 
@@ -52,7 +52,7 @@ namespace Vacabuler.Tests
             MainForm main = new MainForm();
 
             Assert.Empty(main.OwnedForms);
-            Assert.Equal('=', Configuration.PairSeperator);
+            Assert.Equal('=', Configuration.PairSeparator);
             Assert.Equal(Language.En, I18n.GetCurrentLanguage());
             Assert.Contains("Klingon", File.ReadAllText("log.txt"));
         }
