@@ -43,7 +43,7 @@ namespace Vacabuler
         MsgWorkingSetMenuText = "WorkingSet",
         MsgExitMenuText = "Exit",
         MsgOptionsMenuText = "Options",
-        MsgToolsMenuText = "Text",
+        MsgToolsMenuText = "Tools",
         MsgAboutMenuText = "About",
         MsgLoadMenuText = "Load",
         MsgStartButtonText = "Start",
