@@ -1,7 +1,7 @@
 namespace Vacabuler
 {
     /// <summary>
-    /// One quiz question: the asked pair, whose Word2 is the right answer, and three wrong answers.
+    /// One quiz question: the asked pair, whose Word2 is the right answer, and up to three wrong answers.
     /// </summary>
     public class Question
     {
